@@ -1,0 +1,37 @@
+using System.Diagnostics;
+using System.Text;
+using Xunit;
+
+namespace M_AkkadianWriting.Tests;
+
+// Starts the app on the phone stand-in, a process of its own with its own app data folder, taps through it
+// and gives what the phone printed.
+sealed class Phone
+{
+    readonly string appData = Directory.CreateTempSubdirectory("akkadian").FullName;
+
+    public static string Run(params string[] input) => new Phone().Start(input);
+
+    public string Start(params string[] input)
+    {
+        var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Phone.dll"))
+        {
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            StandardInputEncoding = new UTF8Encoding(false),
+            StandardOutputEncoding = Encoding.UTF8,
+        };
+        start.Environment["APP_DATA_DIR"] = appData;
+        start.Environment["LC_ALL"] = "C";
+        using var phone = Process.Start(start)!;
+        phone.StandardInput.Write(string.Join("\n", input) + "\n");
+        phone.StandardInput.Close();
+        string output = phone.StandardOutput.ReadToEnd();
+        phone.WaitForExit();
+        Assert.DoesNotContain("CRASH", output);
+        return output;
+    }
+
+    // What the phone shows after the last input line.
+    public static string LastScreen(string output) => output[output.LastIndexOf("== ")..];
+}
