@@ -132,7 +132,10 @@ sealed class Screen
                 break;
             case "pick":
                 var pick = argument.Split(' ');
-                ((Picker)Page.FindByName(pick[0])!).SelectedIndex = int.Parse(pick[1]);
+                if (Page.FindByName(pick[0]) is Picker picker)
+                    picker.SelectedIndex = int.Parse(pick[1]);
+                else
+                    Console.WriteLine($"no picker {pick[0]}");
                 break;
             case "select":
                 var list = Views(Page).OfType<ListView>().First();
@@ -143,7 +146,10 @@ sealed class Screen
                 break;
             case "type":
                 var type = argument.Split(' ', 2);
-                ((SearchBar)Page.FindByName(type[0])!).Text = type.Length > 1 ? type[1] : "";
+                if (Page.FindByName(type[0]) is SearchBar searchBar)
+                    searchBar.Text = type.Length > 1 ? type[1] : "";
+                else
+                    Console.WriteLine($"no search bar {type[0]}");
                 break;
             case "menu" when argument == "":
                 foreach (var content in Shell.Contents)
