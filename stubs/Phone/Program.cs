@@ -28,6 +28,7 @@ static class Program
             phone.Print();
             while (Console.ReadLine() is { } line)
             {
+                Console.WriteLine($"> {line}");
                 phone.Run(line.Trim());
                 ui.Drain();
                 phone.Print();
@@ -214,13 +215,23 @@ sealed class Screen
         Console.WriteLine($"== {page.Title} =={(page.FlowDirection == FlowDirection.RightToLeft ? " (right to left)" : "")}");
         if (page.ToolbarItems.Count > 0)
             Console.WriteLine("toolbar: " + string.Join(" ", page.ToolbarItems.Select(t => $"[{t.Text}]")));
-        var buttons = new List<string>();
-        void Line(string text)
+        var buttons = new List<string>();   // the buttons of one layout, shown on one line
+        Element? layout = null;
+        void Buttons(Element button, string text)
+        {
+            if (button.Parent != layout)
+                Line(null);
+            layout = button.Parent;
+            buttons.Add($"[{text}]");
+        }
+        void Line(string? text)
         {
             if (buttons.Count > 0)
                 Console.WriteLine(string.Join(" ", buttons));
             buttons.Clear();
-            Console.WriteLine(text);
+            layout = null;
+            if (text != null)
+                Console.WriteLine(text);
         }
         foreach (var view in Views(page))
             switch (view)
@@ -229,10 +240,10 @@ sealed class Screen
                     Line(TextOf(label)!);
                     break;
                 case Button button:
-                    buttons.Add($"[{button.Text}]");
+                    Buttons(button, button.Text!);
                     break;
                 case ImageButton imageButton:
-                    buttons.Add($"[{imageButton.StyleId}]");
+                    Buttons(imageButton, imageButton.StyleId!);
                     break;
                 case Picker picker:
                     Line($"{picker.StyleId}: {picker.SelectedItem ?? "-"}");

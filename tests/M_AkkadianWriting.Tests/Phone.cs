@@ -4,15 +4,15 @@ using Xunit;
 
 namespace M_AkkadianWriting.Tests;
 
-// Starts the app on the phone stand-in, a process of its own with its own app data folder, taps through it
-// and gives what the phone printed.
+// Starts the app on the phone stand-in, a process of its own with its own app data folder, and taps through it.
+// Gives what the phone printed after each step: [0] after the start, [n] after input line n.
 sealed class Phone
 {
     readonly string appData = Directory.CreateTempSubdirectory("akkadian").FullName;
 
-    public static string Run(params string[] input) => new Phone().Start(input);
+    public static string[] Run(params string[] input) => new Phone().Start(input);
 
-    public string Start(params string[] input)
+    public string[] Start(params string[] input)
     {
         var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Phone.dll"))
         {
@@ -29,9 +29,6 @@ sealed class Phone
         string output = phone.StandardOutput.ReadToEnd();
         phone.WaitForExit();
         Assert.DoesNotContain("CRASH", output);
-        return output;
+        return output.Split("\n> ");
     }
-
-    // What the phone shows after the last input line.
-    public static string LastScreen(string output) => output[output.LastIndexOf("== ")..];
 }
