@@ -83,7 +83,6 @@ public class Binding : BindingBase
     public string Path { get; set; } = ".";
     public object? Source { get; set; }
     public IValueConverter? Converter { get; set; }
-    public object? ConverterParameter { get; set; }
 
     internal override bool TryGetValue(object? context, List<INotifyPropertyChanged> watched, out object? value)
     {
@@ -98,7 +97,7 @@ public class Binding : BindingBase
                 value = value?.GetType().GetProperty(part)?.GetValue(value);
             }
         if (Converter != null)
-            value = Converter.Convert(value, typeof(object), ConverterParameter, CultureInfo.CurrentCulture);
+            value = Converter.Convert(value, typeof(object), null, CultureInfo.CurrentCulture);
         return true;
     }
 }
@@ -108,7 +107,6 @@ public class MultiBinding : BindingBase
 {
     public IList<BindingBase> Bindings { get; } = new List<BindingBase>();
     public IMultiValueConverter? Converter { get; set; }
-    public object? ConverterParameter { get; set; }
 
     internal override bool TryGetValue(object? context, List<INotifyPropertyChanged> watched, out object? value)
     {
@@ -117,7 +115,7 @@ public class MultiBinding : BindingBase
         for (int i = 0; i < values.Length; i++)
             if (!Bindings[i].TryGetValue(context, watched, out values[i]))
                 return false;
-        value = Converter?.Convert(values!, typeof(object), ConverterParameter!, CultureInfo.CurrentCulture);
+        value = Converter?.Convert(values!, typeof(object), null, CultureInfo.CurrentCulture);
         return true;
     }
 }
