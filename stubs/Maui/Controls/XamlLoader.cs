@@ -117,8 +117,8 @@ public static class XamlLoader
             if (contentProperty == null)
                 return;
             var property = target.GetType().GetProperty(contentProperty.Name)!;
-            if (property.GetValue(target) is IList)
-                AddTo(property.GetValue(target)!, child);
+            if (property.GetValue(target) is IList list)
+                AddTo(list, child);
             else if (Create(child) is { } value)
                 Assign(target, property, value);
         }
