@@ -107,12 +107,14 @@ sealed class Screen
 
     public void Cancel() => Answer(question?.Buttons[^1]);
 
+    // The back button closes it with no choice, and the app is handed null.
     void Answer(string? choice)
     {
         if (question is not { } open)
             return;
         question = null;
-        open.Answer.SetResult(int.TryParse(choice, out int n) && n >= 1 && n <= open.Buttons.Length
+        open.Answer.SetResult(choice == "back" ? null
+            : int.TryParse(choice, out int n) && n >= 1 && n <= open.Buttons.Length
             ? open.Buttons[n - 1]
             : open.Buttons.FirstOrDefault(b => b == choice) ?? open.Buttons[^1]);
     }
