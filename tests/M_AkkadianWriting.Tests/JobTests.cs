@@ -51,11 +51,12 @@ public class JobTests
     public void StoredTextLoadsInPlaceOrAppended()
     {
         var s = Phone.Run(Keyboard, "tap File", "2", "tap Ⓐ", "tap a", "tap Flx_KeySyllable/a", "tap File", "4",
-                          "tap ❌", "1", "tap File", "↪ Load the stored text", "tap File", "1");
+                          "tap ❌", "1", "tap File", "↪ Load the stored text", "tap File", "1", "tap File", "back");
         Assert.Contains("ALERT : No data", s[3]);
         Assert.DoesNotContain("𒀀", s[10]);
         Assert.Contains("\n𒀀\n[a]\n", s[12]);
         Assert.Contains("\n𒀀𒀀\n[a][a]\n", s[14]);
+        Assert.Contains("\n𒀀𒀀\n[a][a]\n", s[16]);  // closed with no choice
     }
 
     [Fact]

@@ -89,7 +89,7 @@ public partial class P_Writing : ContentPage
                 App.GetResxText("cancel"),
                 null, App.SetFlowDirection(), App.GetResxText("storageDataAppend"), App.GetResxText("storageDataRead"),
                     " ", App.GetResxText("storageDataWrite"));
-        switch (answer[0])
+        switch (answer?[0])
         {
             case '↬':
                 ReadAndDisplay(file, "append");
