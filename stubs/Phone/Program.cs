@@ -107,7 +107,7 @@ sealed class Screen
 
     public void Cancel() => Answer(question?.Buttons[^1]);
 
-    // The back button closes it with no choice, and the app is handed null.
+    // `back` closes the open alert with no choice, and the app is handed null.
     void Answer(string? choice)
     {
         if (question is not { } open)
