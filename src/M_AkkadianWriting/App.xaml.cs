@@ -61,7 +61,7 @@ namespace M_AkkadianWriting
 
             if (_cuneiSigns == null)
             {
-                _cuneiSigns = await MStrorage.GetEmbeddedXML<List<CuneiSign>>("KeilschriftSymbole.xml");
+                _cuneiSigns = await MStorage.GetEmbeddedXML<List<CuneiSign>>("KeilschriftSymbole.xml");
             }
             if (_mySettings == null)
             {

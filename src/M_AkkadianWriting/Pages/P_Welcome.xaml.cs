@@ -16,7 +16,7 @@ namespace M_AkkadianWriting
             FlowDirection = App.SetFlowDirection();
             if (App._cuneiSigns == null)
             {
-                App._cuneiSigns = await MStrorage.GetEmbeddedXML<List<CuneiSign>>("KeilschriftSymbole.xml");
+                App._cuneiSigns = await MStorage.GetEmbeddedXML<List<CuneiSign>>("KeilschriftSymbole.xml");
             }
             base.OnAppearing();
             if (App._mySettings.firstStart)

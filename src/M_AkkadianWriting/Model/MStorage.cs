@@ -2,7 +2,7 @@ using System.Xml.Serialization;
 
 namespace M_AkkadianWriting;
 
-public class MStrorage
+public class MStorage
 {
     public static async Task<T?> GetEmbeddedXML<T>(string file)
     {
