@@ -40,13 +40,13 @@ namespace M_AkkadianWriting
             set
             {
                 p_isSelected = value;
-                OnPropertyChamged("isSelected");
+                OnPropertyChanged("isSelected");
             }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        private void OnPropertyChamged([System.Runtime.CompilerServices.CallerMemberName] string property = null)
+        private void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string property = null)
         {
             PropertyChangedEventHandler handler = this.PropertyChanged;
             if (handler != null)

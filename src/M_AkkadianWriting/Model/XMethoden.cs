@@ -19,7 +19,7 @@ public class XMethoden
         return stringBuilder.ToString().Normalize(NormalizationForm.FormC);
     }
 
-    internal static string GetArabicNummbers(string text) // arabische Zahlen
+    internal static string GetArabicNumbers(string text) // arabische Zahlen
     {
         List<char> arNumbers = new(20);
         CollectionsMarshal.SetCount(arNumbers, 20);
