@@ -8,9 +8,7 @@ public class GetTextOfLanguage :  IMultiValueConverter
     {
         if (App._mySettings.sprache == "ar") return values[1];
         if (App._mySettings.sprache == "de") return values[2];
-        {
-            return values[0];
-        }        
+        return values[0];
     }
 
     public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

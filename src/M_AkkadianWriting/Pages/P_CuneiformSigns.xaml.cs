@@ -103,7 +103,7 @@ public partial class P_CuneiformSigns : ContentPage
 
 	async private void Btn_Help_Clicked(object sender, EventArgs e)
     {
-		P_Help._idx = Convert.ToInt32((sender as ToolbarItem).ClassId.ToString());
+		P_Help._idx = Convert.ToInt32((sender as ToolbarItem).ClassId);
 		await Shell.Current.GoToAsync("///Help");
     }
 

@@ -83,11 +83,10 @@ void LV_Cuneiform_ItemSelected(object sender, SelectedItemChangedEventArgs e)
 ListView lv = sender as ListView;
 if (lv.SelectedItem == null) return;
 var sel = (CuneiSign)lv.SelectedItem;
-string? latin = sel.name;
 if (sel != null)
 {
 Lbl_input.Text += sel.cuneiform;
-Lbl_latein.Text += "[" + latin + "]";
+Lbl_latein.Text += "[" + sel.name + "]";
 }
 lv.SelectedItem = null; //* deselect ListView
 }
@@ -116,8 +115,7 @@ await Share.RequestAsync(request);
 
 async void Btn_Help_Clicked(object sender, EventArgs e)
 {
-var page = sender as ToolbarItem;
-P_Help._idx = Convert.ToInt32(page!.ClassId.ToString());
+P_Help._idx = Convert.ToInt32((sender as ToolbarItem)!.ClassId);
 await Shell.Current.GoToAsync("///Help");
 }
 

@@ -24,9 +24,9 @@ public partial class P_Settings : ContentPage
     }
     private void SetPicker( Picker picker, string options, string item2set)
     {
-        var languages = App.GetResxText(options).Split(';');
-        picker.ItemsSource = languages;
-        picker.SelectedItem = languages.Where(o => !String.IsNullOrEmpty(item2set) && o.Contains(item2set, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
+        var items = App.GetResxText(options).Split(';');
+        picker.ItemsSource = items;
+        picker.SelectedItem = items.Where(o => !String.IsNullOrEmpty(item2set) && o.Contains(item2set, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
     }
     private void pkr_sprache_SelectedIndexChanged(object sender, EventArgs e)
     {

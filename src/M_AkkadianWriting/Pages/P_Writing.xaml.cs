@@ -142,13 +142,12 @@ public partial class P_Writing : ContentPage
     }
     private async void Btn_Help_Clicked(object sender, EventArgs e)
     {
-        P_Help._idx = Convert.ToInt32((sender as ToolbarItem).ClassId.ToString());
+        P_Help._idx = Convert.ToInt32((sender as ToolbarItem).ClassId);
         await Shell.Current.GoToAsync($"///Help");
     }
     void Syllable_Clicked(object sender, EventArgs e)
     {
-        var key = (sender as Button)?.BindingContext;
-        CuneiSign sign = key as CuneiSign;
+        CuneiSign sign = (sender as Button)?.BindingContext as CuneiSign;
         _oldCharText += sign.cuneiform;
 
         if (App._mySettings.keyboard!="ar")
