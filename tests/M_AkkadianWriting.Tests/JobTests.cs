@@ -1,3 +1,4 @@
+using System.Text.Json;
 using Xunit;
 
 namespace M_AkkadianWriting.Tests;
@@ -57,6 +58,10 @@ public class JobTests
         Assert.Contains("\n𒀀\n[a]\n", s[12]);
         Assert.Contains("\n𒀀𒀀\n[a][a]\n", s[14]);
         Assert.Contains("\n𒀀𒀀\n[a][a]\n", s[16]);  // closed with no choice
+
+        var phone = new Phone();  // a stored reading without brackets
+        File.WriteAllText(Path.Combine(phone.appData, "padData.jsn"), JsonSerializer.Serialize("𒀭\n\nan"));
+        Assert.Contains("\nSumero-Akkadian\nan\n", phone.Start(Keyboard, "tap File", "2", "tap ⌫")[4]);
     }
 
     [Fact]

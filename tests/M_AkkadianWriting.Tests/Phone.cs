@@ -8,7 +8,7 @@ namespace M_AkkadianWriting.Tests;
 // Gives what the phone printed after each step: [0] after the start, [n] after input line n.
 sealed class Phone
 {
-    readonly string appData = Directory.CreateTempSubdirectory("akkadian").FullName;
+    public readonly string appData = Directory.CreateTempSubdirectory("akkadian").FullName;
 
     public static string[] Run(params string[] input) => new Phone().Start(input);
 

@@ -208,7 +208,8 @@ public partial class P_Writing : ContentPage
                     break;
                 }
                 Lbl_input.Text = _oldCharText = _oldCharText.Remove(_oldCharText.Length - 2, 2);
-                Lbl_latein.Text = _lateinText = _lateinText.Remove(_lateinText.LastIndexOf('['));
+                if (_lateinText.Contains('['))
+                    Lbl_latein.Text = _lateinText = _lateinText.Remove(_lateinText.LastIndexOf('['));
                 break;
             case "❌":
                 if (await DisplayAlert(App.GetResxText("warning"), App.GetResxText("realyDelete"), App.GetResxText("ok"), App.GetResxText("no"), App.SetFlowDirection()))
