@@ -259,7 +259,7 @@ public partial class P_Writing : ContentPage
     {
         if (_dialect.Contains("Assyr"))
         {
-            Lbl_input.FontFamily = DeviceInfo.Platform == DevicePlatform.Android ? "Cuneiform" : "Segeo UI";
+            Lbl_input.FontFamily = DeviceInfo.Platform == DevicePlatform.Android ? "Cuneiform" : "Segoe UI";
             Lbl_dialect.Text = _dialect = "Sumero-Akkadian";
         }
         else
